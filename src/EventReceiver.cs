@@ -6,7 +6,7 @@ namespace Irrlicht.Net
 	/// <summary>
 	/// Bridges native engine events to a managed IrrEvent through one registered callback.
 	/// </summary>
-	public class EventReceiver
+	public class EventReceiver : IEventReceiver
 	{
 		[DllImport("IrrlichtW.dll",CallingConvention = CallingConvention.Cdecl)]
 		internal static extern bool initCallBack(IntPtr eventcb);

@@ -5,6 +5,8 @@ using Irrlicht.Net.Scene;
 using Irrlicht.Net.GUI;
 using Irrlicht.Net.Video;
 using Irrlicht.Net.IO;
+using Irrlicht.Net.Enums;
+using Irrlicht.Net.Math;
 
 namespace Irrlicht.Net
 {
@@ -96,8 +98,8 @@ namespace Irrlicht.Net
 
 
 
-		internal VideoDriver driver;
-		internal SceneManager manager;
+		internal Video.VideoDriver driver;
+		internal Scene.SceneManager manager;
 		internal GUIEnvironment environment;
 		internal OSOperator os;
 		internal FileSystem fileSystem;
@@ -133,8 +135,8 @@ namespace Irrlicht.Net
 		{
 			pointer = CreateNewInstance ((uint)driverType,dimensions.Width,dimensions.Height,bits,
 				fullscreen, stencilBuffer, vSync);
-			driver = VideoDriver.CreateVideoDriver(Device_getVideoDriver(pointer));
-			manager = SceneManager.CreateSceneManager(Device_getSceneManager(pointer));
+			driver = Video.VideoDriver.CreateVideoDriver(Device_getVideoDriver(pointer));
+			manager = Scene.SceneManager.CreateSceneManager(Device_getSceneManager(pointer));
 			environment = GUIEnvironment.CreateGUIEnvironment(Device_getGUIEnvironment(pointer));
 			fileSystem = FileSystem.CreateFileSystem(Device_getFileSystem(pointer));
 			timer = Timer.CreateTimer(Device_getTimer(pointer));
@@ -148,12 +150,12 @@ namespace Irrlicht.Net
 		/// Setters only replace the cached wrapper; the native device keeps using its own
 		/// subsystem.
 		/// </summary>
-		public VideoDriver VideoDriver{
+		public Video.VideoDriver VideoDriver{
 			get { return driver; }
 			set { driver = value; }
 		}
 
-		public SceneManager SceneManager{
+		public Scene.SceneManager SceneManager{
 			get { return manager; }
 			set { manager = value; }
 		}

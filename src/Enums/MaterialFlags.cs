@@ -7,11 +7,11 @@ namespace Irrlicht.Net.Enums
 	{
 		WireFrame = 1 << 0,
 
-		PaintCloud = 1 << 1,
+		PointCloud = 1 << 1,
 
 		GouraudShading = 1 << 2,
 
-		Lightning = 1 << 3,
+		Lighting = 1 << 3,
 
 		ZBuffer = 1 << 4,
 
@@ -19,7 +19,7 @@ namespace Irrlicht.Net.Enums
 
 		BackFaceCulling = 1 << 6,
 
-		FontFaceCulling = 1 << 7,
+		FrontFaceCulling = 1 << 7,
 
 		BilinearFilter = 1 << 8,
 

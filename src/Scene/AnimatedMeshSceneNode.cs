@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 using Irrlicht.Net.Core;
 using Irrlicht.Net.Scene;
 using Irrlicht.Net.Video;
+using Irrlicht.Net.Enums;
 
 namespace Irrlicht.Net.Scene
 {
@@ -53,6 +54,10 @@ namespace Irrlicht.Net.Scene
 		internal AnimationTypes animation = AnimationTypes.Count;
 
 		public AnimatedMeshSceneNode(IntPtr pointer) : base(pointer) { }
+
+		internal static AnimatedMeshSceneNode CreateAnimatedMeshSceneNode(IntPtr pointer) {
+			return new AnimatedMeshSceneNode(pointer);
+		}
 
 		/// <summary>
 		/// The getter returns the cached value, not native state, so changes made natively are not

@@ -97,8 +97,8 @@ namespace Irrlicht.Net.Scene
         /// Creates a new VideoDriver wrapper on every read, so two reads never give the same
         /// managed object even when the native driver is the same.
         /// </summary>
-        public VideoDriver VideoDriver
-        { get { return VideoDriver.CreateVideoDriver(Scene_GetVideoDriver(pointer)); } }
+        public Video.VideoDriver VideoDriver
+        { get { return Video.VideoDriver.CreateVideoDriver(Scene_GetVideoDriver(pointer)); } }
 
         /// <summary>
         /// Draws all scene nodes by their type order

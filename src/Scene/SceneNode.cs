@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using Irrlicht.Net.Core;
 using Irrlicht.Net.Video;
+using Irrlicht.Net.Enums;
 
 namespace Irrlicht.Net.Scene
 {

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using Irrlicht.Net.Enums;
 
 namespace Irrlicht.Net.Video
 {
