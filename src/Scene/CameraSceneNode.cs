@@ -20,6 +20,8 @@ namespace Irrlicht.Net.Scene {
 		[DllImport("IrrlichtW.dll", CallingConvention=CallingConvention.Cdecl)]
 		internal static extern float CameraSN_GetTarget(IntPtr camera, ref float x, ref float y, ref float z);
 		[DllImport("IrrlichtW.dll", CallingConvention=CallingConvention.Cdecl)]
+		internal static extern void CameraSN_GetUpVector(IntPtr camera, ref float x, ref float y, ref float z);
+		[DllImport("IrrlichtW.dll", CallingConvention=CallingConvention.Cdecl)]
 		internal static extern bool CameraSN_GetTargetAndRotationBinding(IntPtr camera);
 		[DllImport("IrrlichtW.dll", CallingConvention=CallingConvention.Cdecl)]
 		internal static extern bool CameraSN_IsInputRecieverEnabled(IntPtr camera);
@@ -70,7 +72,7 @@ namespace Irrlicht.Net.Scene {
 		public Core.Vector3D Up { 
 			get { 
 				float x = 0, y = 0, z = 0;
-				CameraSN_GetTarget(pointer, ref x, ref y, ref z);
+				CameraSN_GetUpVector(pointer, ref x, ref y, ref z);
 				return new Core.Vector3D(x, y, z);
 			} 
 			set { 

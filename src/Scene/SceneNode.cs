@@ -23,11 +23,10 @@ namespace Irrlicht.Net.Scene
         internal static extern void SceneNode_AddChild(IntPtr node, IntPtr child);
 
         /// <summary>
-        /// The nullable parameters let the Clone overloads pass null for a parent or manager they
-        /// do not supply.
+        /// The Clone overloads pass IntPtr.Zero for a parent or manager they do not supply.
         /// </summary>
         [DllImport("IrrlichtW.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern IntPtr SceneNode_Clone(IntPtr node, IntPtr? newParent, IntPtr? newManager);
+        internal static extern IntPtr SceneNode_Clone(IntPtr node, IntPtr newParent, IntPtr newManager);
 
         [DllImport("IrrlichtW.dll", CallingConvention = CallingConvention.Cdecl)]
         internal static extern void SceneNode_GetAbsolutePosition(IntPtr node, ref float x, ref float y, ref float z);
@@ -167,24 +166,24 @@ namespace Irrlicht.Net.Scene
         }
 
         /// <summary>
-        /// Passes null for both the parent and the manager. Each Clone overload returns a fresh
+        /// Passes IntPtr.Zero for both the parent and the manager. Each Clone overload returns a fresh
         /// wrapper around the address the native clone returns.
         /// </summary>
         public SceneNode Clone()
         {
-            return new SceneNode(SceneNode_Clone(pointer, null, null));
+            return new SceneNode(SceneNode_Clone(pointer, IntPtr.Zero, IntPtr.Zero));
         }
 
         public SceneNode Clone(SceneNode newParent)
         {
             // newParent must not be null, or reading its pointer throws NullReferenceException.
             // The same rule holds for newManager in the overloads below.
-            return new SceneNode(SceneNode_Clone(pointer, newParent.pointer, null));
+            return new SceneNode(SceneNode_Clone(pointer, newParent.pointer, IntPtr.Zero));
         }
 
         public SceneNode Clone(SceneManager newManager)
         {
-            return new SceneNode(SceneNode_Clone(pointer, null, newManager.pointer));
+            return new SceneNode(SceneNode_Clone(pointer, IntPtr.Zero, newManager.pointer));
         }
         public SceneNode Clone(SceneNode newParent,SceneManager newManager)
         {

@@ -343,4 +343,191 @@ void* GUI_addImage2(void* env, void* image, int x, int y, BOOL useAlphaChannel, 
 		core::position2d<s32>(x, y), useAlphaChannel, in<gui::IGUIElement>(parent), id, wide(text).c_str()));
 }
 
+// ---------------------------------------------------------------- scene manager
+
+BOOL Scene_DrawAll(void* m)
+{
+	in<scene::ISceneManager>(m)->drawAll();
+	return 1;
+}
+void* Scene_GetVideoDriver(void* m) { return out(in<scene::ISceneManager>(m)->getVideoDriver()); }
+void* Scene_getMesh(void* m, const char* path) { return out(in<scene::ISceneManager>(m)->getMesh(path)); }
+
+void* Scene_addAnimatedMeshSceneNode(void* m, void* mesh, int id, float xPos, float yPos, float zPos,
+	float xRot, float yRot, float zRot, float xScale, float yScale, float zScale)
+{
+	return out(in<scene::ISceneManager>(m)->addAnimatedMeshSceneNode(in<scene::IAnimatedMesh>(mesh), 0, id,
+		vec(xPos, yPos, zPos), vec(xRot, yRot, zRot), vec(xScale, yScale, zScale)));
+}
+
+void* Scene_addCubeSceneNode(void* m, float size, void* parent, int id, float xPos, float yPos, float zPos,
+	float xRot, float yRot, float zRot, float xScale, float yScale, float zScale)
+{
+	return out(in<scene::ISceneManager>(m)->addCubeSceneNode(size, in<scene::ISceneNode>(parent), id,
+		vec(xPos, yPos, zPos), vec(xRot, yRot, zRot), vec(xScale, yScale, zScale)));
+}
+
+void* Scene_addSphereSceneNode(void* m, float radius, int polyCount, void* parent, int id, float xPos,
+	float yPos, float zPos, float xRot, float yRot, float zRot, float xScale, float yScale, float zScale)
+{
+	return out(in<scene::ISceneManager>(m)->addSphereSceneNode(radius, polyCount, in<scene::ISceneNode>(parent),
+		id, vec(xPos, yPos, zPos), vec(xRot, yRot, zRot), vec(xScale, yScale, zScale)));
+}
+
+void* Scene_addTerrainSceneNode(void* m, const char* path, int id, float xPos, float yPos, float zPos,
+	float xRot, float yRot, float zRot, float xScale, float yScale, float zScale, int maxLod)
+{
+	return out(in<scene::ISceneManager>(m)->addTerrainSceneNode(path, 0, id, vec(xPos, yPos, zPos),
+		vec(xRot, yRot, zRot), vec(xScale, yScale, zScale), video::SColor(255, 255, 255, 255), maxLod));
+}
+
+void* Scene_addCameraSceneNodeFPS(void* m, int id, float rotateSpeed, float moveSpeed,
+	BOOL noVerticalMovement, float jumpSpeed, BOOL invertMouse, BOOL makeActive)
+{
+	return out(in<scene::ISceneManager>(m)->addCameraSceneNodeFPS(0, rotateSpeed, moveSpeed, id, 0, 0,
+		noVerticalMovement, jumpSpeed, invertMouse, makeActive));
+}
+
+void* Scene_addSkyDomeSceneNode(void* m, void* tex, uint32_t hRes, uint32_t vRes, float texturePercentage,
+	float spherePercentage, float radius, int id)
+{
+	return out(in<scene::ISceneManager>(m)->addSkyDomeSceneNode(in<video::ITexture>(tex), hRes, vRes,
+		texturePercentage, spherePercentage, radius, 0, id));
+}
+
+void* Scene_AddOctree(void* m, void* mesh, int id, int minimalPolysPerNode, BOOL alsoAddIfMeshPointerZero)
+{
+	return out(in<scene::ISceneManager>(m)->addOctreeSceneNode(in<scene::IMesh>(mesh), 0, id,
+		minimalPolysPerNode, alsoAddIfMeshPointerZero));
+}
+
+void* Scene_AddOctreeAnimated(void* m, void* mesh, int id, int minimalPolysPerNode, BOOL alsoAddIfMeshPointerZero)
+{
+	return out(in<scene::ISceneManager>(m)->addOctreeSceneNode(in<scene::IAnimatedMesh>(mesh), 0, id,
+		minimalPolysPerNode, alsoAddIfMeshPointerZero));
+}
+
+void* Scene_createFlyCircleAnimator(void* m, float xPos, float yPos, float zPos, float radius, float speed,
+	float xDir, float yDir, float zDir, float startPosition, float radiusEllipsoid)
+{
+	return out(in<scene::ISceneManager>(m)->createFlyCircleAnimator(vec(xPos, yPos, zPos), radius, speed,
+		vec(xDir, yDir, zDir), startPosition, radiusEllipsoid));
+}
+
+void* Scene_createFlyStraightAnimator(void* m, float xStart, float yStart, float zStart, float xEnd,
+	float yEnd, float zEnd, uint32_t timeForWay, BOOL loop, BOOL pingpong)
+{
+	return out(in<scene::ISceneManager>(m)->createFlyStraightAnimator(vec(xStart, yStart, zStart),
+		vec(xEnd, yEnd, zEnd), timeForWay, loop, pingpong));
+}
+
+// ---------------------------------------------------------------- scene nodes
+
+static scene::ISceneNode* node(void* n) { return in<scene::ISceneNode>(n); }
+
+void SceneNode_AddAnimator(void* n, void* a) { node(n)->addAnimator(in<scene::ISceneNodeAnimator>(a)); }
+void SceneNode_AddChild(void* n, void* child) { node(n)->addChild(node(child)); }
+void* SceneNode_Clone(void* n, void* newParent, void* newManager)
+{
+	return out(node(n)->clone(node(newParent), in<scene::ISceneManager>(newManager)));
+}
+void SceneNode_GetAbsolutePosition(void* n, float* x, float* y, float* z) { get(node(n)->getAbsolutePosition(), x, y, z); }
+uint32_t SceneNode_GetAutomaticCulling(void* n) { return node(n)->getAutomaticCulling(); }
+int SceneNode_GetID(void* n) { return node(n)->getID(); }
+void* SceneNode_GetMaterial(void* n, uint32_t num) { return &node(n)->getMaterial(num); }
+uint32_t SceneNode_GetMaterialCount(void* n) { return node(n)->getMaterialCount(); }
+const char* SceneNode_GetName(void* n) { return node(n)->getName(); }
+void* SceneNode_GetParent(void* n) { return out(node(n)->getParent()); }
+void SceneNode_GetPosition(void* n, float* x, float* y, float* z) { get(node(n)->getPosition(), x, y, z); }
+void SceneNode_GetRotation(void* n, float* x, float* y, float* z) { get(node(n)->getRotation(), x, y, z); }
+void SceneNode_GetScale(void* n, float* x, float* y, float* z) { get(node(n)->getScale(), x, y, z); }
+void* SceneNode_GetTriangleSelector(void* n) { return out(node(n)->getTriangleSelector()); }
+uint32_t SceneNode_GetType(void* n) { return node(n)->getType(); }
+int SceneNode_IsDebugDataVisible(void* n) { return node(n)->isDebugDataVisible(); }
+BOOL SceneNode_IsDebugObject(void* n) { return node(n)->isDebugObject(); }
+BOOL SceneNode_IsTrulyVisible(void* n) { return node(n)->isTrulyVisible(); }
+BOOL SceneNode_IsVisible(void* n) { return node(n)->isVisible(); }
+void SceneNode_Remove(void* n) { node(n)->remove(); }
+void SceneNode_RemoveAll(void* n) { node(n)->removeAll(); }
+void SceneNode_RemoveAnimator(void* n, void* a) { node(n)->removeAnimator(in<scene::ISceneNodeAnimator>(a)); }
+void SceneNode_RemoveAnimators(void* n) { node(n)->removeAnimators(); }
+void SceneNode_RemoveChild(void* n, void* child) { node(n)->removeChild(node(child)); }
+void SceneNode_Render(void* n) { node(n)->render(); }
+void SceneNode_SetAutomaticCulling(void* n, uint32_t culling) { node(n)->setAutomaticCulling(culling); }
+void SceneNode_SetDebugDataVisible(void* n, int state) { node(n)->setDebugDataVisible(state); }
+void SceneNode_SetID(void* n, int id) { node(n)->setID(id); }
+void SceneNode_SetIsDebugObject(void* n, BOOL debugObject) { node(n)->setIsDebugObject(debugObject); }
+void SceneNode_SetMaterialFlag(void* n, int flag, BOOL value) { node(n)->setMaterialFlag((video::E_MATERIAL_FLAG)flag, value); }
+void SceneNode_SetMaterialTexture(void* n, int layer, void* tex) { node(n)->setMaterialTexture(layer, in<video::ITexture>(tex)); }
+void SceneNode_SetName(void* n, const char* name) { node(n)->setName(name); }
+void SceneNode_SetParent(void* n, void* parent) { node(n)->setParent(node(parent)); }
+void SceneNode_SetPosition(void* n, float x, float y, float z) { node(n)->setPosition(vec(x, y, z)); }
+void SceneNode_SetRotation(void* n, float x, float y, float z) { node(n)->setRotation(vec(x, y, z)); }
+void SceneNode_SetScale(void* n, float x, float y, float z) { node(n)->setScale(vec(x, y, z)); }
+void SceneNode_SetTrianlgeSelector(void* n, void* selector) { node(n)->setTriangleSelector(in<scene::ITriangleSelector>(selector)); }
+void SceneNode_SetVisible(void* n, BOOL visible) { node(n)->setVisible(visible); }
+void SceneNode_UpdateAbsolutePosition(void* n) { node(n)->updateAbsolutePosition(); }
+
+// ---------------------------------------------------------------- animated mesh nodes
+
+static scene::IAnimatedMeshSceneNode* animated(void* n) { return in<scene::IAnimatedMeshSceneNode>(n); }
+
+void AniMesh_SetMD2Animation(void* n, uint32_t animation) { animated(n)->setMD2Animation((scene::EMD2_ANIMATION_TYPE)animation); }
+float AniMesh_GetAnimationSpeed(void* n) { return animated(n)->getAnimationSpeed(); }
+int AniMesh_GetEndFrame(void* n) { return animated(n)->getEndFrame(); }
+float AniMesh_GetFrameNr(void* n) { return animated(n)->getFrameNr(); }
+uint32_t AniMesh_GetJointCount(void* n) { return animated(n)->getJointCount(); }
+void* AniMesh_GetMesh(void* n) { return out(animated(n)->getMesh()); }
+int AniMesh_GetStartFrame(void* n) { return animated(n)->getStartFrame(); }
+BOOL AniMesh_SetFrameLoop(void* n, int begin, int end) { return animated(n)->setFrameLoop(begin, end); }
+void AniMesh_SetAnimationSpeed(void* n, float framesPerSecond) { animated(n)->setAnimationSpeed(framesPerSecond); }
+void AniMesh_SetCurrentFrame(void* n, float frame) { animated(n)->setCurrentFrame(frame); }
+void AniMesh_SetMesh(void* n, void* mesh) { animated(n)->setMesh(in<scene::IAnimatedMesh>(mesh)); }
+void AniMesh_SetTransitionTime(void* n, float time) { animated(n)->setTransitionTime(time); }
+
+// ---------------------------------------------------------------- cameras
+
+static scene::ICameraSceneNode* camera(void* n) { return in<scene::ICameraSceneNode>(n); }
+
+void CameraSN_BindTargetAndRotation(void* c, BOOL bound) { camera(c)->bindTargetAndRotation(bound); }
+float CameraSN_GetAspectRatio(void* c) { return camera(c)->getAspectRatio(); }
+float CameraSN_GetFarValue(void* c) { return camera(c)->getFarValue(); }
+float CameraSN_GetFOV(void* c) { return camera(c)->getFOV(); }
+float CameraSN_GetNearValue(void* c) { return camera(c)->getNearValue(); }
+void CameraSN_GetTarget(void* c, float* x, float* y, float* z) { get(camera(c)->getTarget(), x, y, z); }
+void CameraSN_GetUpVector(void* c, float* x, float* y, float* z) { get(camera(c)->getUpVector(), x, y, z); }
+BOOL CameraSN_GetTargetAndRotationBinding(void* c) { return camera(c)->getTargetAndRotationBinding(); }
+BOOL CameraSN_IsInputRecieverEnabled(void* c) { return camera(c)->isInputReceiverEnabled(); }
+BOOL CameraSN_IsOrthogonal(void* c) { return camera(c)->isOrthogonal(); }
+void CameraSN_SetAspectRatio(void* c, float aspect) { camera(c)->setAspectRatio(aspect); }
+void CameraSN_SetFarValue(void* c, float value) { camera(c)->setFarValue(value); }
+void CameraSN_SetFOV(void* c, float fov) { camera(c)->setFOV(fov); }
+void CameraSN_SetInputRecieverEnabled(void* c, BOOL enabled) { camera(c)->setInputReceiverEnabled(enabled); }
+void CameraSN_SetNearValue(void* c, float value) { camera(c)->setNearValue(value); }
+void CameraSN_SetTarget(void* c, float x, float y, float z) { camera(c)->setTarget(vec(x, y, z)); }
+void CameraSN_SetUpVector(void* c, float x, float y, float z) { camera(c)->setUpVector(vec(x, y, z)); }
+
+// ---------------------------------------------------------------- animators
+
+static scene::ISceneNodeAnimator* animator(void* a) { return in<scene::ISceneNodeAnimator>(a); }
+
+void SceneAnimator_AnimateNode(void* a, void* n, uint32_t timeMs) { animator(a)->animateNode(node(n), timeMs); }
+void* SceneAnimator_CreateClone(void* a, void* n, void* newManager)
+{
+	return out(animator(a)->createClone(node(n), in<scene::ISceneManager>(newManager)));
+}
+int SceneAnimator_GetType(void* a) { return animator(a)->getType(); }
+BOOL SceneAnimator_HasFinished(void* a) { return animator(a)->hasFinished(); }
+BOOL SceneAnimator_IsEventReceiverEnabled(void* a) { return animator(a)->isEventReceiverEnabled(); }
+
+// ---------------------------------------------------------------- materials (SMaterial addresses)
+
+static video::SMaterial* material(void* m) { return static_cast<video::SMaterial*>(m); }
+
+BOOL Material_GetFlag(void* m, int flag) { return material(m)->getFlag((video::E_MATERIAL_FLAG)flag); }
+void Material_SetFlag(void* m, int flag, BOOL value) { material(m)->setFlag((video::E_MATERIAL_FLAG)flag, value); }
+void* Material_GetTexture(void* m, uint32_t i) { return out(material(m)->getTexture(i)); }
+BOOL Material_IsTransparent(void* m) { return material(m)->isTransparent(); }
+void Material_SetTexture(void* m, uint32_t i, void* tex) { material(m)->setTexture(i, in<video::ITexture>(tex)); }
+
 } // extern "C"

@@ -1,5 +1,10 @@
 using System;
+using System.IO;
+using System.IO.Compression;
+using System.Text;
+using Irrlicht.Net.Core;
 using Irrlicht.Net.Enums;
+using Irrlicht.Net.Video;
 using Xunit;
 
 namespace Irrlicht.Net.Tests {
@@ -14,6 +19,153 @@ namespace Irrlicht.Net.Tests {
 				device.Sleep(1);
 				device.Sleep(1, true);
 				Assert.False(device.IsFullscreen);
+				Assert.Equal(IntPtr.Zero, device.EventReceiverPtr);
+			}
+		}
+
+		[Fact]
+		public void SoftwareDeviceOpensAWindow() {
+			using (var device = new Device(DriverTypes.Software, new Dimension2D(320, 240), 32, false, false, false)) {
+				device.WindowCaption = "Irrlicht.Net test";
+				Assert.Equal("Irrlicht.Net test", device.WindowCaption);
+				device.AllowResizing = true;
+				device.GammaRamp = new Math.GammaRamp { Red = 1, Green = 1, Blue = 1 };
+				Assert.True(device.Run());
+				Assert.False(device.IsWindowMinimized);
+				Assert.False(device.IsFullscreen);
+				Assert.Equal(ColorFormat.R8G8B8, device.ColorFormat);
+				device.MaximizeWindow();
+				device.RestoreWindow();
+				device.MinimizeWindow();
+				Assert.True(device.Run());
+			}
+		}
+
+		[Fact]
+		public void DriverDrawsAFrame() {
+			using (var device = new Device(DriverTypes.Software, new Dimension2D(320, 240))) {
+				var driver = device.VideoDriver;
+				Assert.StartsWith("Irrlicht Software Driver", driver.Name);
+				Assert.True(driver.BeginScene());
+				device.SceneManager.DrawAll();
+				device.GUIEnvironment.DrawAll();
+				Assert.True(driver.EndScene());
+				Assert.True(driver.BeginScene(new Color(255, 100, 101, 140)));
+				Assert.True(driver.EndScene());
+				Assert.True(driver.BeginScene(false, true, new Color(255, 0, 0, 0)));
+				Assert.True(driver.EndScene());
+				Assert.True(driver.FPS >= 0);
+				Assert.Equal(driver.Name, device.SceneManager.VideoDriver.Name);
+			}
+		}
+
+		[Fact]
+		public void TexturesLoadFromFilesAndMissingOnesGiveNoObject() {
+			using (var device = new Device(DriverTypes.Null)) {
+				Texture texture = device.VideoDriver.GetTexture(Media.Get("wall.jpg"));
+				Assert.NotEqual(IntPtr.Zero, texture.pointer);
+				// The engine keeps one texture a file name.
+				Assert.Equal(texture.pointer, device.VideoDriver.GetTexture(Media.Get("wall.jpg")).pointer);
+				Assert.Equal(IntPtr.Zero, device.VideoDriver.GetTexture("/no/such/file.jpg").pointer);
+			}
+		}
+
+		[Fact]
+		public void ReferenceCountFollowsGrabAndDispose() {
+			using (var device = new Device(DriverTypes.Null)) {
+				Texture texture = device.VideoDriver.GetTexture(Media.Get("wall.jpg"));
+				int count = texture.ReferenceCount;
+				texture.Grab();
+				Assert.Equal(count + 1, texture.ReferenceCount);
+				texture.Dispose();
+				Assert.Equal(count, texture.ReferenceCount);
+				Assert.Null(texture.DebugName);
+			}
+		}
+
+		[Fact]
+		public void GuiAddsTextAndImages() {
+			using (var device = new Device(DriverTypes.Null)) {
+				var gui = device.GUIEnvironment;
+				var text = gui.AddStaticText("Hello", new Rectangle<int>(10, 10, 100, 20));
+				Assert.NotEqual(IntPtr.Zero, text.pointer);
+				Assert.NotEqual(IntPtr.Zero, gui.AddStaticText("Framed", new Rectangle<int>(10, 40, 100, 20), true).pointer);
+				var frame = gui.AddImage(new Rectangle<int>(0, 0, 64, 64));
+				Assert.NotEqual(IntPtr.Zero, frame.pointer);
+				Assert.NotEqual(IntPtr.Zero, gui.AddImage(new Rectangle<int>(0, 0, 8, 8), frame, 7, "child").pointer);
+				Texture texture = device.VideoDriver.GetTexture(Media.Get("wall.jpg"));
+				Assert.NotEqual(IntPtr.Zero, gui.AddImage(texture, new Position2D<int>(5, 5)).pointer);
+				Assert.NotEqual(IntPtr.Zero, gui.AddImage(texture, new Position2D<int>(5, 5), false, frame, 8, "tex").pointer);
+				device.VideoDriver.BeginScene();
+				gui.DrawAll();
+				device.VideoDriver.EndScene();
+			}
+		}
+
+		[Fact]
+		public void ArchivesMountAndTheirFilesLoadByName() {
+			string dir = Directory.CreateTempSubdirectory("irrarchives").FullName;
+			string folder = Directory.CreateDirectory(Path.Combine(dir, "folder")).FullName;
+			File.Copy(Media.Get("wall.jpg"), Path.Combine(folder, "infolder.jpg"));
+			string zip = Path.Combine(dir, "models.zip");
+			using (var archive = ZipFile.Open(zip, ZipArchiveMode.Create))
+				archive.CreateEntryFromFile(Media.Get("sydney.md2"), "models/inzip.md2");
+			string pak = Path.Combine(dir, "pics.pak");
+			WritePak(pak, "pics/inpak.jpg", File.ReadAllBytes(Media.Get("wall.jpg")));
+			string other = Path.Combine(dir, "other.zip");
+			using (var archive = ZipFile.Open(other, ZipArchiveMode.Create))
+				archive.CreateEntryFromFile(Media.Get("wall.jpg"), "inother.jpg");
+
+			using (var device = new Device(DriverTypes.Null)) {
+				var files = device.FileSystem;
+				Assert.Equal(IntPtr.Zero, device.VideoDriver.GetTexture("infolder.jpg").pointer);
+				Assert.True(files.AddFolderFileArchive(folder));
+				Assert.NotEqual(IntPtr.Zero, device.VideoDriver.GetTexture("infolder.jpg").pointer);
+				Assert.True(files.AddZipFileArchive(zip));
+				Assert.NotEqual(IntPtr.Zero, device.SceneManager.GetMesh("inzip.md2").pointer);
+				Assert.True(files.AddPakFileArchive(pak));
+				Assert.NotEqual(IntPtr.Zero, device.VideoDriver.GetTexture("inpak.jpg").pointer);
+				Assert.True(files.AddFileArchive(other));
+				Assert.NotEqual(IntPtr.Zero, device.VideoDriver.GetTexture("inother.jpg").pointer);
+				Assert.False(files.AddFileArchive(Path.Combine(dir, "missing.zip")));
+				Assert.False(files.AddZipFileArchive(Path.Combine(dir, "missing.zip")));
+			}
+		}
+
+		// A Quake pak: "PACK", the directory's offset and length, the files, then 64-byte entries.
+		static void WritePak(string path, string name, byte[] data) {
+			using (var writer = new BinaryWriter(File.Create(path))) {
+				writer.Write(Encoding.ASCII.GetBytes("PACK"));
+				writer.Write(12 + data.Length);
+				writer.Write(64);
+				writer.Write(data);
+				var entry = new byte[56];
+				Encoding.ASCII.GetBytes(name).CopyTo(entry, 0);
+				writer.Write(entry);
+				writer.Write(12);
+				writer.Write(data.Length);
+			}
+		}
+
+		[Fact]
+		public void TimerCursorAndOperatingSystemAnswer() {
+			using (var device = new Device(DriverTypes.Software, new Dimension2D(320, 240))) {
+				uint start = device.Timer.GetTime();
+				device.Sleep(50);
+				// The engine's timer moves on when the device runs a frame.
+				device.Run();
+				Assert.True(device.Timer.GetTime() >= start + 40);
+				device.CursorControl.Visible = false;
+				Assert.False(device.CursorControl.Visible);
+				device.CursorControl.Visible = true;
+				Assert.True(device.CursorControl.Visible);
+				var os = device.OSOperator;
+				os.Clipboard = "copied text";
+				Assert.Equal("copied text", os.Clipboard);
+				Assert.Contains("Linux", os.OperationSystemVersion);
+				Assert.True(os.SystemMemory.Total > 0);
+				Assert.True(os.SystemMemory.Available > 0);
+				Assert.True(os.SystemMemory.Available <= os.SystemMemory.Total);
 			}
 		}
 	}
