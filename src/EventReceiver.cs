@@ -45,7 +45,7 @@ namespace Irrlicht.Net
 			}
 		}
 		/// <summary>
-		/// Static, so each new receiver replaces the native callback and overwrites the previous
+		/// Static, so each new receiver replaces the native callback and frees the previous
 		/// handle.
 		/// </summary>
 		private static GCHandle gch;
@@ -55,6 +55,7 @@ namespace Irrlicht.Net
 			myCallBack = new EventReceiver.OnEventCallback(OnEvent);
 			// The handle keeps the delegate alive while native code holds its function pointer; if
 			// it were collected, native calls would crash.
+			if (gch.IsAllocated) gch.Free();
 			gch = GCHandle.Alloc(myCallBack);
 			initCallBack(Marshal.GetFunctionPointerForDelegate(myCallBack));
 		}
