@@ -192,9 +192,8 @@ namespace Irrlicht.Net
 		public string WindowCaption{
 			get { return caption; }
 			set {
-				var text = value;
-				Device_setWindowCaption(pointer,text);
-				caption = text;
+				Device_setWindowCaption(pointer,value);
+				caption = value;
 			}
 		}
 
@@ -214,8 +213,7 @@ namespace Irrlicht.Net
 		}
 
 		public ColorFormat ColorFormat { 
-			// The native uint is cast through int before the enum conversion.
-			get { return (ColorFormat)(int)Device_getColorFormat (pointer); }
+			get { return (ColorFormat)Device_getColorFormat (pointer); }
 		}
 
 		public bool IsWindowActive {get{ return Device_isWindowActive(pointer);} }
@@ -228,15 +226,13 @@ namespace Irrlicht.Net
 			get {
 				// The native version string is read as ANSI and must parse as System.Version, for
 				// example "1.8.4"; otherwise the constructor throws.
-				var version = Marshal.PtrToStringAnsi(Device_getVersion(pointer));
-				return new System.Version(version);
+				return new System.Version(Marshal.PtrToStringAnsi(Device_getVersion(pointer)));
 			}
 		}
 
 		public GammaRamp GammaRamp {
 			set {
-				var g = value;
-				Device_setGammaRamp (pointer, g.r, g.g, g.b, g.brightness, g.contrast);
+				Device_setGammaRamp (pointer, value.r, value.g, value.b, value.brightness, value.contrast);
 			}
 		}
 
@@ -282,30 +278,29 @@ namespace Irrlicht.Net
 	public class OSOperator : ReferenceCounted
 	{
 		[DllImport ("IrrlichtW.dll",CallingConvention = CallingConvention.Cdecl)]
-		internal static extern bool OSOperator_CopyToClipboard (IntPtr scmgr,
+		internal static extern bool OSOperator_CopyToClipboard (IntPtr os,
 			[MarshalAs (UnmanagedType.AnsiBStr)] string text);
 
 		[DllImport ("IrrlichtW.dll",CallingConvention = CallingConvention.Cdecl)]
-		internal static extern IntPtr OSOperator_GetTextFromClipboard (IntPtr scmgr);
+		internal static extern IntPtr OSOperator_GetTextFromClipboard (IntPtr os);
 
 		[DllImport ("IrrlichtW.dll",CallingConvention = CallingConvention.Cdecl)]
-		internal static extern IntPtr OSOperator_GetOperationSystemVersion (IntPtr scmgr);
+		internal static extern IntPtr OSOperator_GetOperationSystemVersion (IntPtr os);
 
 		[DllImport ("IrrlichtW.dll",CallingConvention = CallingConvention.Cdecl)]
-		internal static extern bool OSOperator_GetProcessorSpeedMHz (IntPtr scmgr, ref uint speed);
+		internal static extern bool OSOperator_GetProcessorSpeedMHz (IntPtr os, ref uint speed);
 
 		[DllImport ("IrrlichtW.dll",CallingConvention = CallingConvention.Cdecl)]
-		internal static extern bool OSOperator_GetSystemMemory (IntPtr scmgr, ref uint total,
-			ref uint avil);
+		internal static extern bool OSOperator_GetSystemMemory (IntPtr os, ref uint total,
+			ref uint available);
 
 		public OSOperator(IntPtr pointer) : base(pointer) { }
 
 		public string Clipboard {
 			get {
-				IntPtr p = OSOperator_GetTextFromClipboard (pointer);
 				// Clipboard text comes back as an ANSI string; the setter passes text as an ANSI
 				// BSTR.
-				return Marshal.PtrToStringAnsi(p);
+				return Marshal.PtrToStringAnsi(OSOperator_GetTextFromClipboard (pointer));
 			}
 			set {
 				OSOperator_CopyToClipboard(pointer,value);
@@ -314,29 +309,27 @@ namespace Irrlicht.Net
 
 		public string OperationSystemVersion {
 			get {
-				IntPtr p = OSOperator_GetOperationSystemVersion (pointer);
 				// Unlike the clipboard, the OS version is returned as a BSTR.
-				return Marshal.PtrToStringBSTR(p);
+				return Marshal.PtrToStringBSTR(OSOperator_GetOperationSystemVersion (pointer));
 			}
 		}
 
 		public uint ProcessorSpeedMHz {
 			get { 
 				// Stays 0 if the native query does not fill it; the boolean result is ignored.
-				uint retn = 0;
-				OSOperator_GetProcessorSpeedMHz (pointer,ref retn);
-				return retn;
+				uint speed = 0;
+				OSOperator_GetProcessorSpeedMHz (pointer,ref speed);
+				return speed;
 			}
 		}
 
 		public SystemMemory SystemMemory {
 			get {
-				SystemMemory retn;
-				retn = new SystemMemory();
+				SystemMemory memory = new SystemMemory();
 				// Total and available memory are written directly into the struct fields by
 				// reference.
-				OSOperator_GetSystemMemory(pointer,ref retn.total,ref retn.available);
-				return retn;
+				OSOperator_GetSystemMemory(pointer,ref memory.total,ref memory.available);
+				return memory;
 			}
 		}
 	}
