@@ -23,7 +23,7 @@ namespace Irrlicht.Net
         internal static extern bool Driver_endScene(IntPtr driver);
 
         [DllImport("IrrlichtW.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern IntPtr Driver_getTexture(IntPtr scmgr, [MarshalAs(UnmanagedType.AnsiBStr)]string path);
+        internal static extern IntPtr Driver_getTexture(IntPtr driver, [MarshalAs(UnmanagedType.AnsiBStr)]string path);
 
         [DllImport("IrrlichtW.dll", CallingConvention = CallingConvention.Cdecl)]
         internal static extern int Driver_getFPS(IntPtr driver);

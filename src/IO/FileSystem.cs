@@ -33,9 +33,9 @@ namespace Irrlicht.Net.IO
 		/// Wraps an existing native pointer instead of creating a new native file system.
 		/// </summary>
 		internal static FileSystem CreateFileSystem (IntPtr pointer) {
-			FileSystem retn = new FileSystem();
-			retn.pointer = pointer;
-			return retn;
+			FileSystem newFileSystem = new FileSystem();
+			newFileSystem.pointer = pointer;
+			return newFileSystem;
 		}
 
 		public bool AddFileArchive (string path) {

@@ -66,9 +66,8 @@ namespace Irrlicht.Net.Scene
 		public AnimationTypes Animation {
 			get { return animation; }
 			set {
-				AnimationTypes anim = value;
-				AniMesh_SetMD2Animation(pointer,(uint)anim);
-				animation = anim;
+				AniMesh_SetMD2Animation(pointer,(uint)value);
+				animation = value;
 			}
 		}
 

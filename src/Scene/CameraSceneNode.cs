@@ -64,9 +64,7 @@ namespace Irrlicht.Net.Scene {
 				return new Core.Vector3D(x, y, z);
 			} 
 			set { 
-				Core.Vector3D target = value;
-				// The vector is copied to a local first and passed as three separate floats.
-				CameraSN_SetTarget(pointer, target.x, target.y, target.z);
+				CameraSN_SetTarget(pointer, value.x, value.y, value.z);
 			}
 		}
 		public Core.Vector3D Up { 
@@ -76,8 +74,7 @@ namespace Irrlicht.Net.Scene {
 				return new Core.Vector3D(x, y, z);
 			} 
 			set { 
-				Core.Vector3D target = value;
-				CameraSN_SetUpVector(pointer, target.x, target.y, target.z);
+				CameraSN_SetUpVector(pointer, value.x, value.y, value.z);
 			}
 		}
 	}

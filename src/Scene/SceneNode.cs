@@ -217,9 +217,7 @@ namespace Irrlicht.Net.Scene
             
             set
             {
-                // The value is copied to a local so each component is read from one snapshot.
-                Vector3D vec = value;
-                SceneNode_SetPosition(pointer, vec.x, vec.y, vec.z);
+                SceneNode_SetPosition(pointer, value.x, value.y, value.z);
             }
         }
 
@@ -234,8 +232,7 @@ namespace Irrlicht.Net.Scene
 
             set
             {
-                Vector3D vec = value;
-                SceneNode_SetRotation(pointer, vec.x, vec.y, vec.z);
+                SceneNode_SetRotation(pointer, value.x, value.y, value.z);
             }
         }
 
@@ -250,8 +247,7 @@ namespace Irrlicht.Net.Scene
 
             set
             {
-                Vector3D vec = value;
-                SceneNode_SetScale(pointer, vec.x, vec.y, vec.z);
+                SceneNode_SetScale(pointer, value.x, value.y, value.z);
             }
         }
 
@@ -293,8 +289,7 @@ namespace Irrlicht.Net.Scene
         {
             get
             {
-                IntPtr ptr = SceneNode_GetName(pointer);
-                return Marshal.PtrToStringAnsi(ptr);
+                return Marshal.PtrToStringAnsi(SceneNode_GetName(pointer));
             }
             set
             {

@@ -20,7 +20,7 @@ namespace Irrlicht.Net.Video
         internal static extern bool Driver_endScene(IntPtr driver);
 
         [DllImport("IrrlichtW.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern IntPtr Driver_getTexture(IntPtr scmgr,[MarshalAs(UnmanagedType.AnsiBStr)]String path);
+        internal static extern IntPtr Driver_getTexture(IntPtr driver,[MarshalAs(UnmanagedType.AnsiBStr)]String path);
 
         [DllImport("IrrlichtW.dll", CallingConvention = CallingConvention.Cdecl)]
         internal static extern int Driver_getFPS(IntPtr driver);
@@ -45,8 +45,7 @@ namespace Irrlicht.Net.Video
         {
             get
             {
-                IntPtr ptr = Driver_getName(pointer);
-                return Marshal.PtrToStringUni(ptr);
+                return Marshal.PtrToStringUni(Driver_getName(pointer));
             }
         }
 
@@ -93,8 +92,7 @@ namespace Irrlicht.Net.Video
         /// </summary>
         public Texture GetTexture(string path)
         {
-            IntPtr ptr = Driver_getTexture(pointer,path);
-            return new Texture(ptr);
+            return new Texture(Driver_getTexture(pointer,path));
         }
     }
 
