@@ -22,26 +22,26 @@ namespace Irrlicht.Net
 			// handler list in between.
 			add
 			{
-				IrrEventHandler irrEventHandler = this.irrEventHandlers;
-				IrrEventHandler irrEventHandler2;
+				IrrEventHandler current = this.irrEventHandlers;
+				IrrEventHandler expected;
 				do
 				{
-					irrEventHandler2 = irrEventHandler;
-					irrEventHandler = System.Threading.Interlocked.CompareExchange<IrrEventHandler>(ref this.irrEventHandlers, (IrrEventHandler)System.Delegate.Combine(irrEventHandler2, value), irrEventHandler);
+					expected = current;
+					current = System.Threading.Interlocked.CompareExchange<IrrEventHandler>(ref this.irrEventHandlers, (IrrEventHandler)System.Delegate.Combine(expected, value), expected);
 				}
-				while (irrEventHandler != irrEventHandler2);
+				while (current != expected);
 			}
 			// Same retry pattern as add, using Delegate.Remove.
 			remove
 			{
-				IrrEventHandler irrEventHandler = this.irrEventHandlers;
-				IrrEventHandler irrEventHandler2;
+				IrrEventHandler current = this.irrEventHandlers;
+				IrrEventHandler expected;
 				do
 				{
-					irrEventHandler2 = irrEventHandler;
-					irrEventHandler = System.Threading.Interlocked.CompareExchange<IrrEventHandler>(ref this.irrEventHandlers, (IrrEventHandler)System.Delegate.Remove(irrEventHandler2, value), irrEventHandler);
+					expected = current;
+					current = System.Threading.Interlocked.CompareExchange<IrrEventHandler>(ref this.irrEventHandlers, (IrrEventHandler)System.Delegate.Remove(expected, value), expected);
 				}
-				while (irrEventHandler != irrEventHandler2);
+				while (current != expected);
 			}
 		}
 		/// <summary>
@@ -53,9 +53,9 @@ namespace Irrlicht.Net
 		public static EventReceiver.OnEventCallback myCallBack;
 		public EventReceiver(){
 			myCallBack = new EventReceiver.OnEventCallback(OnEvent);
+			if (gch.IsAllocated) gch.Free();
 			// The handle keeps the delegate alive while native code holds its function pointer; if
 			// it were collected, native calls would crash.
-			if (gch.IsAllocated) gch.Free();
 			gch = GCHandle.Alloc(myCallBack);
 			initCallBack(Marshal.GetFunctionPointerForDelegate(myCallBack));
 		}
@@ -92,7 +92,7 @@ namespace Irrlicht.Net
 			case EventTypes.JoystickInput:{
 					eventArgs.JoystickEvent.ButtonStates = e.ButtonStates;
 					// Six axes in the order X, Y, Z, T, U, V.
-					eventArgs.JoystickEvent.Axis = new short[6];
+					eventArgs.JoystickEvent.Axis = new short[(int)JoystickEvent.JoystickAxes.Count];
 					eventArgs.JoystickEvent.Axis[0] = e.AxisX;
 					eventArgs.JoystickEvent.Axis[1] = e.AxisY;
 					eventArgs.JoystickEvent.Axis[2] = e.AxisZ;
